@@ -168,7 +168,7 @@ public class TruckSelectionScript : MonoBehaviour {
 				forwardbtn.SetActive (true);
 			}
 			
-			if (i > 2) {
+			if (i > 0) {
 				
 				forwardbtn.SetActive (true);
 				bacwardbtn.SetActive (true);
