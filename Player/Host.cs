@@ -37,7 +37,10 @@ public static class Host
 			{
 				case "send":
 					object[] args = w.Skip(3).Select(a => (object)int.Parse(a)).ToArray();
-					if (!Scripts(w[1]).Select(b => PlayerLoop.Send(b, w[2], args)).ToArray().Contains(true))
+					bool found = false;
+					foreach (MonoBehaviour b in Scripts(w[1]))
+						found |= PlayerLoop.Send(b, w[2], args);
+					if (!found)
 						Console.WriteLine("no " + w[2] + " on " + w[1]);
 					break;
 				case "key":
@@ -89,7 +92,7 @@ public static class Host
 	/// <summary>An object by name, active ones first.</summary>
 	public static GameObject Object(string name)
 	{
-		GameObject o = PlayerLoop.FindAny(name);
+		GameObject o = GameObject.Find(name) ?? PlayerLoop.objects.FirstOrDefault(x => x.name == name);
 		if (o == null)
 			throw new ArgumentException("no object " + name);
 		return o;

@@ -24,7 +24,7 @@ static class Scenes
 		return names.Select(n => Make(n)).ToArray();
 	}
 
-	static T Text<T>(string name) where T : Component, new()
+	static T Make<T>(string name) where T : Component, new()
 	{
 		return Make(name).AddComponent<T>();
 	}
@@ -32,7 +32,7 @@ static class Scenes
 	static void MainMenu()
 	{
 		// First, so that the first launch's values exist before the menu counts its visit.
-		Make("LockInApps").AddComponent<LockInApps>();
+		Make<LockInApps>("LockInApps");
 		GameObject main = Make("MainObject");
 		main.AddComponent<MainMenuScript>();
 		main.AddComponent<Main_Object>();
@@ -41,7 +41,7 @@ static class Scenes
 
 	static void TruckSelection()
 	{
-		TruckSelectionScript trucks = Make("TruckSelection").AddComponent<TruckSelectionScript>();
+		TruckSelectionScript trucks = Make<TruckSelectionScript>("TruckSelection");
 		trucks.myTurckImage = Row("TruckImage", 3);
 		trucks.forwardbtn = Make("ForwardBtn");
 		trucks.bacwardbtn = Make("BackwardBtn");
@@ -52,8 +52,8 @@ static class Scenes
 
 	static void TrackSelection()
 	{
-		Make("Selection").AddComponent<SelectionScript>().collection = new tk2dSpriteCollectionData { spriteNames = new[] { "track", "level_lock" } };
-		Text<tk2dSlicedSprite>("LoadingUppers");
+		Make<SelectionScript>("Selection").collection = new tk2dSpriteCollectionData { spriteNames = new[] { "track", "level_lock" } };
+		Make<tk2dSlicedSprite>("LoadingUppers");
 		Named("LoadingBar", "BackLoading");
 		Row("LevelPre", 10);
 		for (int i = 1; i <= 10; i++)
@@ -89,7 +89,7 @@ static class Scenes
 
 	static void Level()
 	{
-		Controlls controls = Make("Controller").AddComponent<Controlls>();
+		Controlls controls = Make<Controlls>("Controller");
 		controls.animalsAnimation = animals.SelectMany((names, i) => names.Select(n => Animal(n, i + 1))).ToArray();
 		// Level 8 loads five animals; two of them walk in from outside the path list.
 		Animal("Cow2_Level8", 8);
@@ -126,27 +126,27 @@ static class Scenes
 		truck.AddComponent<UpdateText>();
 		Make("WheelFL", 1, 0, 2).transform.parent = truck.transform;
 		Make("WheelRR", -1, 0, -2).transform.parent = truck.transform;
-		Make("LoadTrigger").AddComponent<CountAnimalScript>();
+		Make<CountAnimalScript>("LoadTrigger");
 		Make("WinPoint", 0, 0, 300).AddComponent<Temp>();
-		Make("MusicZone").AddComponent<SoundToggler>();
+		Make<SoundToggler>("MusicZone");
 		GameObject music = Make("Music");
 		music.AddComponent<AudioSource>().volume = 0;
 		music.AddComponent<SoundController>();
 
-		Text<tk2dTextMesh>("SpeedText");
-		Text<tk2dTextMesh>("Timetext");
-		Text<tk2dSlicedSprite>("UpperBar");
+		Make<tk2dTextMesh>("SpeedText");
+		Make<tk2dTextMesh>("Timetext");
+		Make<tk2dSlicedSprite>("UpperBar");
 		GameObject hud = Make("HUD");
 		hud.AddComponent<Testing>();
 		hud.AddComponent<TimeBarManager>();
-		Make("Arrow").AddComponent<Look>().directionalArrow = Enumerable.Range(1, 10).Select(i => Make("Target" + i, i * 50, 0, 100)).ToArray();
-		Make("Spinner").AddComponent<RotateW>();
+		Make<Look>("Arrow").directionalArrow = Enumerable.Range(1, 10).Select(i => Make("Target" + i, i * 50, 0, 100)).ToArray();
+		Make<RotateW>("Spinner");
 
-		Make("LoadingScreen").AddComponent<LoadingNextLevel>();
+		Make<LoadingNextLevel>("LoadingScreen");
 		Row("LevelPre", 10);
 		Make("LoadingNextLevel");
-		Text<tk2dSlicedSprite>("LoadingUppers");
-		Make("Waypoints").AddComponent<AccessSWS_Script>();
-		Make("Camera").AddComponent<MyCamera>();
+		Make<tk2dSlicedSprite>("LoadingUppers");
+		Make<AccessSWS_Script>("Waypoints");
+		Make<MyCamera>("Camera");
 	}
 }

@@ -42,11 +42,6 @@ namespace UnityEngine
 			Frame();
 		}
 
-		public static GameObject FindAny(string name)
-		{
-			return GameObject.Find(name) ?? objects.FirstOrDefault(o => o.name == name);
-		}
-
 		public static void Frame()
 		{
 			frame++;
