@@ -88,12 +88,12 @@ namespace UnityEngine
 		/// <summary>Enabled scripts of active objects, in the order they were made.</summary>
 		public static List<MonoBehaviour> Live()
 		{
-			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.enabled).ToList();
+			return objects.Where(o => o.activeInHierarchy).SelectMany(o => o.GetComponents<MonoBehaviour>()).Where(b => b.enabled).ToList();
 		}
 
 		internal static void Wake(GameObject o)
 		{
-			foreach (MonoBehaviour b in o.components.OfType<MonoBehaviour>().ToArray())
+			foreach (MonoBehaviour b in o.GetComponents<MonoBehaviour>())
 				Wake(b);
 		}
 
