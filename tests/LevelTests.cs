@@ -136,6 +136,12 @@ public class LevelTests : GameTest
 	[Fact]
 	public void G5_LevelsSevenToTenCountTheirTag()
 	{
+		StartLevel(7, 2);
+		Play("move TruckPlayer1 100 0 100", "wait 2");
+		Assert.True(Obj("GOAT1_Level7").animation.isPlaying);
+		Play("enter LoadTrigger GOAT1_Level7");
+		Assert.False(Obj("GOAT1_Level7").animation.isPlaying);
+
 		StartLevel(8, 2);
 		Play("enter LoadTrigger GOAT1_Level7", "enter LoadTrigger GOAT1_Level8", "enter LoadTrigger Horse_Level8", "enter LoadTrigger Cow1_Level8", "enter LoadTrigger Cow2_Level8");
 		Assert.True(Active("DummyTruck8"));
@@ -148,7 +154,7 @@ public class LevelTests : GameTest
 	public void G6_WinningTalliesProgress_ShowsTheWinDialog_UnlocksTheNextTrack()
 	{
 		StartLevel(2, 1);
-		string printed = Play("enter WinPoint TruckPlayer1");
+		string printed = Play("enter WinPoint Bull", "enter WinPoint TruckPlayer1");
 		Assert.Equal(117, Game.beforelife);
 		Assert.Equal(0, Game.beforevan);
 		Assert.True(Active("WinText") && Active("NextButton") && Obj("WinSound").audio.isPlaying);
@@ -164,8 +170,7 @@ public class LevelTests : GameTest
 	public void G6_AfterLevelTenThereIsNoNext_AndTheCounterStaysAtTen()
 	{
 		StartLevel(10, 2);
-		// Look then aims at a level 11 that it has no target for, and reports it.
-		Host.Command("enter WinPoint TruckPlayer1");
+		Play("enter WinPoint TruckPlayer1", "wait 0.1");
 		Assert.True(Active("WinText"));
 		Assert.False(Active("NextButton"));
 		Assert.Equal(10, PlayerPrefs.GetInt("trackcounter"));

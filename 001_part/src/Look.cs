@@ -12,8 +12,9 @@ public class Look : MonoBehaviour
 	void Update () 
 	{
 
-		// Re-aims every frame, so level changes apply at once; currentLevel must be 1 to the array
-		// length.
+		// Re-aims every frame, so level changes apply at once; past the last target it keeps its last aim.
+		if (GameManager.Instance.currentLevel > directionalArrow.Length)
+			return;
 		this.gameObject.transform.LookAt( directionalArrow[GameManager.Instance.currentLevel -1].transform);
 	}
 

@@ -94,10 +94,10 @@ public class CountAnimalScript : MonoBehaviour
         }
         else if (GameManager.Instance.currentLevel == 7)
         {
-            // Unlike the other levels, level 7 leaves the animal's animation running.
             if (other.gameObject.tag == "Animal_Level7" )
             {
                 countAnimals++;
+                other.gameObject.animation.Stop();
                 if (countAnimals == 6)
                     truckActive = true;
             }

@@ -27,10 +27,9 @@ public class Temp : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-			// This is set for every collider that enters, before the name check.
-			GameManager.Instance.setProgress = true; 
 		if(other.gameObject.name == "TruckPlayer1")
 		{
+			GameManager.Instance.setProgress = true; 
 			Debug.Log("Enter in the Win Collider**************************************");
 			// Start never clears this static flag, so it stays true until other code clears it.
 			youWin = true;
