@@ -2,6 +2,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 public static class Host
@@ -119,7 +120,14 @@ public static class Host
 			text += ", animation " + (o.animation.clip ?? "none") + (o.animation.isPlaying ? " playing" : " stopped");
 		if (o.audio != null)
 			text += ", audio " + (o.audio.isPlaying ? "playing" : "stopped") + " volume " + o.audio.volume.ToString("0.##", CultureInfo.InvariantCulture);
-		Console.WriteLine(text + ", scripts: " + string.Join(" ", o.GetComponents<MonoBehaviour>().Where(b => b.enabled).Select(b => b.GetType().Name)));
+		Console.WriteLine(text + ", scripts: " + string.Join(" ", o.GetComponents<MonoBehaviour>().Where(b => b.enabled).Select(Flags)));
+	}
+
+	/// <summary>A script's name and its public bool fields with their values.</summary>
+	static string Flags(MonoBehaviour b)
+	{
+		FieldInfo[] bools = b.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Where(f => f.FieldType == typeof(bool)).ToArray();
+		return string.Join(" ", new[] { b.GetType().Name }.Concat(bools.Select(f => f.Name + " " + f.GetValue(b))));
 	}
 
 	static void State()

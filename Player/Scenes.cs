@@ -114,7 +114,10 @@ static class Scenes
 
 		Named("ToturialAcc", "ToturialBrake", "ToturialSpeedo", "ToturialSteering", "ToturialMap", "ToturialSetting", "ToturialFuel", "ToturialTransmision", "ToturialDryport");
 		Named("Paddle", "SpeedMeter", "MC fbx1", "SettingDialog", "AnimationWheeler", "DashBoard", "DialogBox", "GameOverText", "ResumeBtn", "WinText", "PauseText");
-		Named("Manual", "HelpDialog1", "NextButton", "RestartBtn", "MainMenuBtn", "HelpScreen", "TimerTxt", "ResettingObject", "Pin", "BackPlateTruck", "Luguage", "Loaded");
+		Named("Manual", "HelpDialog1", "NextButton", "RestartBtn", "MainMenuBtn", "TimerTxt", "ResettingObject", "Pin", "BackPlateTruck", "Luguage");
+		// Off screen, where Controlls parks its panels.
+		Make("HelpScreen", -8, 0, 6);
+		Make("Loaded", -8, 0, 6);
 		foreach (GameObject sound in Named("FuelSound", "GameOverSound", "WinSound", "BoxSound"))
 			sound.AddComponent<AudioSource>();
 		Make("DryPort", 100, 0, 100).AddComponent<Collider>().size = new Vector3(10, 4, 10);

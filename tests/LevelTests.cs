@@ -261,7 +261,7 @@ public class LevelTests : GameTest
 		Play("send Controller settingDialog");
 		Assert.False(Active("SettingDialog"));
 		Play("send Controller showHelpScreen");
-		Assert.True(Game.pauseStatus && X("HelpScreen") == 0);
+		Assert.True(Game.pauseStatus && Obj("HelpScreen").transform.localPosition.ToString() == "(0, 0, 6)");
 		Play("send Controller hideHelpScreen");
 		Assert.True(!Game.pauseStatus && X("HelpScreen") == -8);
 
@@ -272,7 +272,7 @@ public class LevelTests : GameTest
 
 		Play("send Controller loadCars 1");
 		Assert.False(Active("Luguage"));
-		Assert.True(Obj("BoxSound").audio.isPlaying && Game.pauseStatus && X("Loaded") == 0);
+		Assert.True(Obj("BoxSound").audio.isPlaying && Game.pauseStatus && Obj("Loaded").transform.localPosition.ToString() == "(0, 0, 6)");
 		Play("wait 3");
 		Assert.True(!Game.pauseStatus && X("Loaded") == -8);
 
@@ -296,6 +296,12 @@ public class LevelTests : GameTest
 		Play("exit MusicZone TruckPlayer1", "wait 1.1");
 		Assert.Equal(0, music.volume);
 		Assert.False(music.isPlaying);
+
+		// Back in while the music still fades out: the later fade wins.
+		Play("enter MusicZone TruckPlayer1", "wait 1.2", "exit MusicZone TruckPlayer1", "wait 0.5", "enter MusicZone TruckPlayer1", "wait 1.2");
+		Assert.True(music.isPlaying && music.volume == 1);
+		Play("exit MusicZone TruckPlayer1", "wait 1.2");
+		Assert.True(!music.isPlaying && music.volume == 0);
 	}
 
 	[Fact]

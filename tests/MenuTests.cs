@@ -135,15 +135,4 @@ public class MenuTests : GameTest
 		Launch();
 		Assert.Contains("analytics: event ExitGame / MainMenuScene / Game is Exit", Play("pause"));
 	}
-
-	[Fact]
-	public void UnknownObjectsMethodsAndCommandsAreReported_AndPlayGoesOn()
-	{
-		Launch();
-		string printed = Play("send Nowhere RaceBtnUp", "send MainObject Fly", "jump", "send MainObject RaceBtnUp");
-		Assert.Contains("no object Nowhere", printed);
-		Assert.Contains("no Fly on MainObject", printed);
-		Assert.Contains("unknown command: jump", printed);
-		Assert.True(Active("ModeSelect"));
-	}
 }

@@ -4,13 +4,15 @@ using System.Collections;
 [System.Serializable]
 public class SoundController : MonoBehaviour
 {
+    private int fades;
 
     /// <summary>
     /// Fades this object's music in to full volume, starting it if needed, or out to silence and then stops
-    /// it, over fadeTime seconds of scaled time.
+    /// it, over fadeTime seconds of scaled time. A later call takes over from a fade still running.
     /// </summary>
     public virtual IEnumerator ControlSound(bool play, float fadeTime)
     {
+        int fade = ++this.fades;
         AudioSource music = this.gameObject.audio;
         if (play && !music.isPlaying)
         {
@@ -23,6 +25,8 @@ public class SoundController : MonoBehaviour
         {
             music.volume = from + (to - from) * t / fadeTime;
             yield return null;
+            if (fade != this.fades)
+                yield break;
         }
         music.volume = to;
         if (!play)
