@@ -118,10 +118,10 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G5_TheLevelsAnimalsAreCountedByName_AtTheTotalTheTruckGoesOn()
+	public void G5_TheLevelsAnimalsAreCountedByNameOnce_AtTheTotalTheTruckGoesOn()
 	{
 		StartLevel(1, 2);
-		Play("move TruckPlayer1 100 0 100", "wait 2", "enter LoadTrigger GOAT", "enter LoadTrigger Bull", "enter LoadTrigger Camel_msh");
+		Play("move TruckPlayer1 100 0 100", "wait 2", "enter LoadTrigger GOAT", "enter LoadTrigger Bull", "exit LoadTrigger Bull", "enter LoadTrigger Bull", "enter LoadTrigger Camel_msh");
 		Assert.Equal(2, CountAnimalScript.countAnimals);
 		Assert.False(Obj("Bull").animation.isPlaying);
 		Assert.True(Active("AnimalCamera"));

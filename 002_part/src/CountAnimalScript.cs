@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Collections.Generic;
 
 [System.Serializable]
 public class CountAnimalScript : MonoBehaviour
@@ -9,14 +10,16 @@ public class CountAnimalScript : MonoBehaviour
     public static int countAnimals;
     [NonSerialized]
     public static bool truckActive;
+    static HashSet<GameObject> countedAnimals = new HashSet<GameObject>();
 
 
     public virtual void Start()
     {
-       // Both fields are static and shared by every instance, so each instance's Start clears the
-       // count and the truck flag.
+       // The fields are static and shared by every instance, so each instance's Start clears the
+       // count, the counted animals and the truck flag.
        CountAnimalScript.truckActive = false;
         CountAnimalScript.countAnimals = 0;
+        countedAnimals.Clear();
     }
 
     public virtual void Update()
@@ -25,14 +28,15 @@ public class CountAnimalScript : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
+        // An animal that leaves and walks back in is counted once.
+        if (!countedAnimals.Add(other.gameObject))
+            return;
         if (GameManager.Instance.currentLevel == 1)
         {
             // Levels 1 to 6 match exact object names and levels 7 to 10 match tags. Any other
             // level number counts nothing.
             if (other.gameObject.name == "Bull" || other.gameObject.name == "Camel_msh" || other.gameObject.name == "Bull2_Level1")
             {
-                // Nothing decrements this, so an animal that leaves and enters again is counted a
-                // second time.
                 countAnimals++;
                 other.gameObject.animation.Stop();
                 // The test is equality, so the flag is set once the count reaches this level's
