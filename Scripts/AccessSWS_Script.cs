@@ -15,11 +15,11 @@ public class AccessSWS_Script : MonoBehaviour
     {
         if (animationMove)
         {
-            Animation_DisbaleComponent();
+            Animation_DisableComponent();
         }
     }
     
-    void Animation_DisbaleComponent()
+    void Animation_DisableComponent()
     {
         Debug.Log("SWS.............................");
     }

@@ -36,7 +36,7 @@ public class Controlls : MonoBehaviour
 	private GameObject gameStop;
 
 	private GameObject frontWheel;
-	private GameObject rareWheel;
+	private GameObject rearWheel;
 	private GameObject helpDialog1;
 	private GameObject helpScreen;
 
@@ -47,7 +47,7 @@ public class Controlls : MonoBehaviour
 
 	private GameObject timerObject;
 
-	private GameObject ManaulControlls;
+	private GameObject ManualControls;
 
 	private bool speedZero = false;
 	private float initialTime;
@@ -70,7 +70,7 @@ public class Controlls : MonoBehaviour
 	private GameObject Forward;
 	private GameObject Reverse;
 
-	private float childs;
+	private float levelDivisor;
 
 	
 	
@@ -163,8 +163,8 @@ public class Controlls : MonoBehaviour
 		
 		// Path following is turned off before Start, so no animal moves until
 		// ActiveAnimal_WayPointSCript turns it on for the current level.
-		for(int tempP=0;tempP<animalsAnimation.Length;tempP++)
-		{(animalsAnimation[tempP].GetComponent("splineMove") as MonoBehaviour).enabled=false;}
+		for(int i=0;i<animalsAnimation.Length;i++)
+		{(animalsAnimation[i].GetComponent("splineMove") as MonoBehaviour).enabled=false;}
 	
 	}
 
@@ -173,9 +173,9 @@ public class Controlls : MonoBehaviour
 	
 	public virtual void HideAnimals_OnStart_Method()
 	{
-		for(int tempP=0;tempP<hideAnimalObj_Start.Length;tempP++)
+		for(int i=0;i<hideAnimalObj_Start.Length;i++)
 		{
-			DisableGameObject(hideAnimalObj_Start[tempP]);
+			DisableGameObject(hideAnimalObj_Start[i]);
 		}
 		
 	}
@@ -243,50 +243,50 @@ public class Controlls : MonoBehaviour
 		// Maps the level number to a float divisor.
 		if (GameManager.Instance.currentLevel == 1)
 		{
-			childs = 1.0f;
+			levelDivisor = 1.0f;
 		}
 		else if (GameManager.Instance.currentLevel == 2)
 		{
-			childs = 2.0f;
+			levelDivisor = 2.0f;
 		}
 		else if (GameManager.Instance.currentLevel == 3)
 		{
-			childs = 3.0f;
+			levelDivisor = 3.0f;
 		}
 		else if (GameManager.Instance.currentLevel == 4)
 		{
-			childs = 4.0f;
+			levelDivisor = 4.0f;
 		}
 		else if (GameManager.Instance.currentLevel == 5)
 		{
-			childs = 5.0f;
+			levelDivisor = 5.0f;
 		}
 		else if (GameManager.Instance.currentLevel == 6)
 		{
-			childs = 6.0f;
+			levelDivisor = 6.0f;
 		}
 		else if (GameManager.Instance.currentLevel == 7)
 		{
-			childs = 7.0f;
+			levelDivisor = 7.0f;
 		}
 		else if (GameManager.Instance.currentLevel == 8)
 		{
-			childs = 8.0f;
+			levelDivisor = 8.0f;
 		}
 		else if (GameManager.Instance.currentLevel == 9)
 		{
-			childs = 9.0f;
+			levelDivisor = 9.0f;
 		}
 		else if (GameManager.Instance.currentLevel == 10)
 		{
-			childs = 10.0f;
+			levelDivisor = 10.0f;
 		}
 
-		// childs equals currentLevel for levels 1 to 10. Level 1 gives life 230 and vanMove 2;
-		// level 10 gives life 23 and vanMove 0.2. For any other level, childs keeps its default of
+		// levelDivisor equals currentLevel for levels 1 to 10. Level 1 gives life 230 and vanMove 2;
+		// level 10 gives life 23 and vanMove 0.2. For any other level, levelDivisor keeps its default of
 		// 0, and the float division gives Infinity.
-		GameManager.Instance.life = 230 / childs;
-		GameManager.Instance.vanMove = 2 / childs;
+		GameManager.Instance.life = 230 / levelDivisor;
+		GameManager.Instance.vanMove = 2 / levelDivisor;
 
 		
 		setDialog= GameObject.Find("SettingDialog");
@@ -319,8 +319,8 @@ public class Controlls : MonoBehaviour
 		winText = GameObject.Find("WinText");
 		pauseText = GameObject.Find("PauseText");
 		frontWheel = GameObject.Find("WheelFL");
-		ManaulControlls = GameObject.Find("Manual");
-		rareWheel = GameObject.Find("WheelRR");
+		ManualControls = GameObject.Find("Manual");
+		rearWheel = GameObject.Find("WheelRR");
 		helpDialog1 = GameObject.Find("HelpDialog1");
 		nextLevelBtn = GameObject.Find("NextButton");
 		helpScreen = GameObject.Find("HelpScreen");
@@ -328,7 +328,7 @@ public class Controlls : MonoBehaviour
 		mainCamera = GameObject.Find("Camera");
 		PlayerObj = GameObject.Find("TruckPlayer1");
 
-		ManaulControlls.SetActive(false);
+		ManualControls.SetActive(false);
 		
 		// Each level starts with 120 units on the fuel timer. Update decreases it, and buyFuelFree
 		// adds to it.
@@ -347,7 +347,7 @@ public class Controlls : MonoBehaviour
 		GameManager.Instance.pauseStatus = true;
 		GameManager.Instance.gameoverStatus = false;
 		GameManager.Instance.startTimer = false;
-		GameManager.Instance.isTheifCaught = false;
+		GameManager.Instance.isThiefCaught = false;
 
 		if (GameManager.Instance.helpEnable)
 		{
@@ -378,10 +378,10 @@ public class Controlls : MonoBehaviour
 		// LevelLoading_Method has just turned on.
 		if(GameManager.Instance.selectedMode==1)
 	{
-	for(int temp=0;temp<=loadNextLevelArry.Length-1;temp++)
+	for(int i=0;i<=loadNextLevelArry.Length-1;i++)
 	{
 
-		loadNextLevelArry[temp].SetActive(false);
+		loadNextLevelArry[i].SetActive(false);
 
 	}
 	}
@@ -556,22 +556,22 @@ public class Controlls : MonoBehaviour
 			}
 			else if(GameManager.Instance.currentLevel ==7)
 			{
-				for(int tempP=11;tempP<=16;tempP++){EnableGameObject(hideAnimalObj_Start[tempP]);}
+				for(int i=11;i<=16;i++){EnableGameObject(hideAnimalObj_Start[i]);}
 				CountAnimalScript.truckActive=false;
 			}
 			else if(GameManager.Instance.currentLevel ==8)
 			{
-				for(int tempP=17;tempP<=21;tempP++){EnableGameObject(hideAnimalObj_Start[tempP]);}
+				for(int i=17;i<=21;i++){EnableGameObject(hideAnimalObj_Start[i]);}
 				CountAnimalScript.truckActive=false;
 			}
 			else if(GameManager.Instance.currentLevel ==9)
 			{
-				for(int tempP=22;tempP<=26;tempP++){EnableGameObject(hideAnimalObj_Start[tempP]);}
+				for(int i=22;i<=26;i++){EnableGameObject(hideAnimalObj_Start[i]);}
 				CountAnimalScript.truckActive=false;
 			}
 			else if(GameManager.Instance.currentLevel ==10)
 			{
-				for(int tempP=27;tempP<=31;tempP++){EnableGameObject(hideAnimalObj_Start[tempP]);}
+				for(int i=27;i<=31;i++){EnableGameObject(hideAnimalObj_Start[i]);}
 				CountAnimalScript.truckActive=false;
 			}
 			Debug.Log("Current level TruckActive_ActiveAnimalMethod 2"+GameManager.Instance.currentLevel);
@@ -635,17 +635,17 @@ public class Controlls : MonoBehaviour
 	public virtual IEnumerator activeLevel()
 	{ 
 		
-		Vector3 frontWheel = new Vector3(this.frontWheel.transform.position.x, this.frontWheel.transform.position.y, this.frontWheel.transform.position.z);
-		Vector3 rareWheel = new Vector3(this.rareWheel.transform.position.x, this.rareWheel.transform.position.y, this.rareWheel.transform.position.z);
+		Vector3 frontWheelPos = new Vector3(this.frontWheel.transform.position.x, this.frontWheel.transform.position.y, this.frontWheel.transform.position.z);
+		Vector3 rearWheelPos = new Vector3(this.rearWheel.transform.position.x, this.rearWheel.transform.position.y, this.rearWheel.transform.position.z);
 
 		// The truck counts as parked only when both the front-left and rear-right wheel positions
 		// are inside the DryPort collider bounds. checkDryPort is set before the first yield, so
 		// coroutines started in later frames stop at the check.
-		if (!GameManager.Instance.isTheifCaught && GameManager.Instance.countingStatus && !checkDryPort)							//dont do anything if Theif is caught in level 7
+		if (!GameManager.Instance.isThiefCaught && GameManager.Instance.countingStatus && !checkDryPort)							//dont do anything if Thief is caught in level 7
 		{
-			if (GameObject.Find("DryPort").collider.bounds.Contains(frontWheel))	//Front End On DryPort
+			if (GameObject.Find("DryPort").collider.bounds.Contains(frontWheelPos))	//Front End On DryPort
 			{
-				if (GameObject.Find("DryPort").collider.bounds.Contains(rareWheel))  //Rare On Dryport
+				if (GameObject.Find("DryPort").collider.bounds.Contains(rearWheelPos))  //Rear On Dryport
 				{
 					Debug.Log("Current Level DryPort"+GameManager.Instance.currentLevel);
 					checkDryPort = true;
@@ -848,7 +848,7 @@ public class Controlls : MonoBehaviour
 	{
 		GameManager.Instance.steeringStatus=false;
 		GameManager.Instance.overG = true;
-		GameManager.Instance.isTheifCaught = false;
+		GameManager.Instance.isThiefCaught = false;
 		GameManager.Instance.startTimer = false;
 		GameManager.Instance.gameoverStatus = true;
 		GameManager.Instance.countingStatus  = false;
@@ -1135,14 +1135,14 @@ public class Controlls : MonoBehaviour
 	{
 		if (GameManager.Instance.controlls % 2 == 0)
 		{
-			ManaulControlls.SetActive(false);
+			ManualControls.SetActive(false);
 			 (PlayerObj.GetComponent("WheelRotate") as MonoBehaviour).enabled=true;
 			
 		}
 		else
 		{
 			(PlayerObj.GetComponent("WheelRotate") as MonoBehaviour).enabled=false;			
-			ManaulControlls.SetActive(true);
+			ManualControls.SetActive(true);
 		}
 
 		GameManager.Instance.controlls = GameManager.Instance.controlls + 1;
@@ -1213,9 +1213,9 @@ public class Controlls : MonoBehaviour
 	public virtual void BackPlateRotate()
 	{
 			float temp = 2f;
-			Vector3 temp_a=backPlate.transform.localScale;
-			temp_a.z=temp;
-			backPlate.transform.localScale = temp_a;
+			Vector3 scale=backPlate.transform.localScale;
+			scale.z=temp;
+			backPlate.transform.localScale = scale;
 			
 			iTween.RotateTo(GameObject.Find("BackPlateTruck"),iTween.Hash("x",159.0f, "y",-3.096322f, "z",0.0f,  "islocal",true, "easeType",iTween.EaseType.linear, "time", 2.3f));
 	}
@@ -1231,111 +1231,111 @@ public class Controlls : MonoBehaviour
 		Debug.Log("Animal ActiveWayPoint currentLevel"+GameManager.Instance.currentLevel);
 		if(GameManager.Instance.currentLevel ==1)
 		{
-			for (int temp=0;temp<=2;temp++)
+			for (int i=0;i<=2;i++)
 			{
-				animalsAnimation[temp].animation.Play("Walk");
-				 (animalsAnimation[temp].GetComponent("splineMove") as MonoBehaviour).enabled=true;
+				animalsAnimation[i].animation.Play("Walk");
+				 (animalsAnimation[i].GetComponent("splineMove") as MonoBehaviour).enabled=true;
 			}
 			
 		}
 		else if(GameManager.Instance.currentLevel ==2)
 		{
-			for (int temp=3;temp<=5;temp++)
+			for (int i=3;i<=5;i++)
 			{
-				if(animalsAnimation[temp].name =="GOAT" || animalsAnimation[temp].name=="GOAT2_Level4" || animalsAnimation[temp].name=="GOAT_Level4"||animalsAnimation[temp].name=="GOAT_level5"||animalsAnimation[temp].name=="GOAT1_Level7" || animalsAnimation[temp].name=="GOAT2_Level7" ||animalsAnimation[temp].name=="GOAT3_Level7" ||animalsAnimation[temp].name=="GOAT4_Level7" ||animalsAnimation[temp].name=="GOAT1_Level8" || animalsAnimation[temp].name=="GOAT1_Level9" || animalsAnimation[temp].name=="GOAT2_Level9") animalsAnimation[temp].animation.Play("walk");
-				else if(animalsAnimation[temp].name =="Horse" || animalsAnimation[temp].name=="Horse_Level4" || animalsAnimation[temp].name=="Horse_Level5" || animalsAnimation[temp].name=="Horse_Level8" || animalsAnimation[temp].name=="Horse1_Level10" || animalsAnimation[temp].name=="Horse2_Level10") animalsAnimation[temp].animation.Play("Horse_Walk");
-				else animalsAnimation[temp].animation.Play("Walk");
-				 (animalsAnimation[temp].GetComponent("splineMove") as MonoBehaviour).enabled=true;
+				if(animalsAnimation[i].name =="GOAT" || animalsAnimation[i].name=="GOAT2_Level4" || animalsAnimation[i].name=="GOAT_Level4"||animalsAnimation[i].name=="GOAT_level5"||animalsAnimation[i].name=="GOAT1_Level7" || animalsAnimation[i].name=="GOAT2_Level7" ||animalsAnimation[i].name=="GOAT3_Level7" ||animalsAnimation[i].name=="GOAT4_Level7" ||animalsAnimation[i].name=="GOAT1_Level8" || animalsAnimation[i].name=="GOAT1_Level9" || animalsAnimation[i].name=="GOAT2_Level9") animalsAnimation[i].animation.Play("walk");
+				else if(animalsAnimation[i].name =="Horse" || animalsAnimation[i].name=="Horse_Level4" || animalsAnimation[i].name=="Horse_Level5" || animalsAnimation[i].name=="Horse_Level8" || animalsAnimation[i].name=="Horse1_Level10" || animalsAnimation[i].name=="Horse2_Level10") animalsAnimation[i].animation.Play("Horse_Walk");
+				else animalsAnimation[i].animation.Play("Walk");
+				 (animalsAnimation[i].GetComponent("splineMove") as MonoBehaviour).enabled=true;
 				
 			}
 		}
 		
 		else if(GameManager.Instance.currentLevel ==3)
 		{
-			for (int temp=6;temp<=8;temp++)
+			for (int i=6;i<=8;i++)
 			{
-				animalsAnimation[temp].animation.Play("Walk");
-				 (animalsAnimation[temp].GetComponent("splineMove") as MonoBehaviour).enabled=true;
+				animalsAnimation[i].animation.Play("Walk");
+				 (animalsAnimation[i].GetComponent("splineMove") as MonoBehaviour).enabled=true;
 			}
 		}
 		
 		else if(GameManager.Instance.currentLevel ==4)
 		{
-			for (int temp=9;temp<=12;temp++)
+			for (int i=9;i<=12;i++)
 			{
-				if(animalsAnimation[temp].name =="GOAT" || animalsAnimation[temp].name=="GOAT2_Level4" || animalsAnimation[temp].name=="GOAT_Level4"||animalsAnimation[temp].name=="GOAT_level5"||animalsAnimation[temp].name=="GOAT1_Level7" || animalsAnimation[temp].name=="GOAT2_Level7" ||animalsAnimation[temp].name=="GOAT3_Level7" ||animalsAnimation[temp].name=="GOAT4_Level7" ||animalsAnimation[temp].name=="GOAT1_Level8" || animalsAnimation[temp].name=="GOAT1_Level9" || animalsAnimation[temp].name=="GOAT2_Level9") animalsAnimation[temp].animation.Play("walk");
-				else if(animalsAnimation[temp].name =="Horse" || animalsAnimation[temp].name=="Horse_Level4" || animalsAnimation[temp].name=="Horse_Level5" || animalsAnimation[temp].name=="Horse_Level8" || animalsAnimation[temp].name=="Horse1_Level10" || animalsAnimation[temp].name=="Horse2_Level10") animalsAnimation[temp].animation.Play("Horse_Walk");
-				else animalsAnimation[temp].animation.Play("Walk");
-				 (animalsAnimation[temp].GetComponent("splineMove") as MonoBehaviour).enabled=true;
+				if(animalsAnimation[i].name =="GOAT" || animalsAnimation[i].name=="GOAT2_Level4" || animalsAnimation[i].name=="GOAT_Level4"||animalsAnimation[i].name=="GOAT_level5"||animalsAnimation[i].name=="GOAT1_Level7" || animalsAnimation[i].name=="GOAT2_Level7" ||animalsAnimation[i].name=="GOAT3_Level7" ||animalsAnimation[i].name=="GOAT4_Level7" ||animalsAnimation[i].name=="GOAT1_Level8" || animalsAnimation[i].name=="GOAT1_Level9" || animalsAnimation[i].name=="GOAT2_Level9") animalsAnimation[i].animation.Play("walk");
+				else if(animalsAnimation[i].name =="Horse" || animalsAnimation[i].name=="Horse_Level4" || animalsAnimation[i].name=="Horse_Level5" || animalsAnimation[i].name=="Horse_Level8" || animalsAnimation[i].name=="Horse1_Level10" || animalsAnimation[i].name=="Horse2_Level10") animalsAnimation[i].animation.Play("Horse_Walk");
+				else animalsAnimation[i].animation.Play("Walk");
+				 (animalsAnimation[i].GetComponent("splineMove") as MonoBehaviour).enabled=true;
 			}
 		}
 		
 		else if(GameManager.Instance.currentLevel ==5)
 		{
-			for (int temp=13;temp<=16;temp++)
+			for (int i=13;i<=16;i++)
 			{
-				if(animalsAnimation[temp].name =="GOAT" || animalsAnimation[temp].name=="GOAT2_Level4" || animalsAnimation[temp].name=="GOAT_Level4"||animalsAnimation[temp].name=="GOAT_level5"||animalsAnimation[temp].name=="GOAT1_Level7" || animalsAnimation[temp].name=="GOAT2_Level7" ||animalsAnimation[temp].name=="GOAT3_Level7" ||animalsAnimation[temp].name=="GOAT4_Level7" ||animalsAnimation[temp].name=="GOAT1_Level8" || animalsAnimation[temp].name=="GOAT1_Level9" || animalsAnimation[temp].name=="GOAT2_Level9") animalsAnimation[temp].animation.Play("walk");
-				else if(animalsAnimation[temp].name =="Horse" || animalsAnimation[temp].name=="Horse_Level4" || animalsAnimation[temp].name=="Horse_level5" || animalsAnimation[temp].name=="Horse_Level8" || animalsAnimation[temp].name=="Horse1_Level10" || animalsAnimation[temp].name=="Horse2_Level10") animalsAnimation[temp].animation.Play("Horse_Walk");
-				else animalsAnimation[temp].animation.Play("Walk");
-				 (animalsAnimation[temp].GetComponent("splineMove") as MonoBehaviour).enabled=true;
+				if(animalsAnimation[i].name =="GOAT" || animalsAnimation[i].name=="GOAT2_Level4" || animalsAnimation[i].name=="GOAT_Level4"||animalsAnimation[i].name=="GOAT_level5"||animalsAnimation[i].name=="GOAT1_Level7" || animalsAnimation[i].name=="GOAT2_Level7" ||animalsAnimation[i].name=="GOAT3_Level7" ||animalsAnimation[i].name=="GOAT4_Level7" ||animalsAnimation[i].name=="GOAT1_Level8" || animalsAnimation[i].name=="GOAT1_Level9" || animalsAnimation[i].name=="GOAT2_Level9") animalsAnimation[i].animation.Play("walk");
+				else if(animalsAnimation[i].name =="Horse" || animalsAnimation[i].name=="Horse_Level4" || animalsAnimation[i].name=="Horse_level5" || animalsAnimation[i].name=="Horse_Level8" || animalsAnimation[i].name=="Horse1_Level10" || animalsAnimation[i].name=="Horse2_Level10") animalsAnimation[i].animation.Play("Horse_Walk");
+				else animalsAnimation[i].animation.Play("Walk");
+				 (animalsAnimation[i].GetComponent("splineMove") as MonoBehaviour).enabled=true;
 			}
 			
 		}
 		
 		else if(GameManager.Instance.currentLevel ==6)
 		{
-			for (int temp=17;temp<=19;temp++)
+			for (int i=17;i<=19;i++)
 			{
-				if(animalsAnimation[temp].name =="GOAT" || animalsAnimation[temp].name=="GOAT2_Level4" || animalsAnimation[temp].name=="GOAT_Level4"||animalsAnimation[temp].name=="GOAT_level5"||animalsAnimation[temp].name=="GOAT1_Level7" || animalsAnimation[temp].name=="GOAT2_Level7" ||animalsAnimation[temp].name=="GOAT3_Level7" ||animalsAnimation[temp].name=="GOAT4_Level7" ||animalsAnimation[temp].name=="GOAT1_Level8" || animalsAnimation[temp].name=="GOAT1_Level9" || animalsAnimation[temp].name=="GOAT2_Level9") animalsAnimation[temp].animation.Play("walk");
-				else if(animalsAnimation[temp].name =="Horse" || animalsAnimation[temp].name=="Horse_Level4" || animalsAnimation[temp].name=="Horse_Level5" || animalsAnimation[temp].name=="Horse_Level8" || animalsAnimation[temp].name=="Horse1_Level10" || animalsAnimation[temp].name=="Horse2_Level10") animalsAnimation[temp].animation.Play("Horse_Walk");
-				else animalsAnimation[temp].animation.Play("Walk");
-				 (animalsAnimation[temp].GetComponent("splineMove") as MonoBehaviour).enabled=true;
+				if(animalsAnimation[i].name =="GOAT" || animalsAnimation[i].name=="GOAT2_Level4" || animalsAnimation[i].name=="GOAT_Level4"||animalsAnimation[i].name=="GOAT_level5"||animalsAnimation[i].name=="GOAT1_Level7" || animalsAnimation[i].name=="GOAT2_Level7" ||animalsAnimation[i].name=="GOAT3_Level7" ||animalsAnimation[i].name=="GOAT4_Level7" ||animalsAnimation[i].name=="GOAT1_Level8" || animalsAnimation[i].name=="GOAT1_Level9" || animalsAnimation[i].name=="GOAT2_Level9") animalsAnimation[i].animation.Play("walk");
+				else if(animalsAnimation[i].name =="Horse" || animalsAnimation[i].name=="Horse_Level4" || animalsAnimation[i].name=="Horse_Level5" || animalsAnimation[i].name=="Horse_Level8" || animalsAnimation[i].name=="Horse1_Level10" || animalsAnimation[i].name=="Horse2_Level10") animalsAnimation[i].animation.Play("Horse_Walk");
+				else animalsAnimation[i].animation.Play("Walk");
+				 (animalsAnimation[i].GetComponent("splineMove") as MonoBehaviour).enabled=true;
 			}
 			
 		}
 		
 		else if(GameManager.Instance.currentLevel ==7)
 		{
-			for (int temp=20;temp<=25;temp++)
+			for (int i=20;i<=25;i++)
 			{
-				if(animalsAnimation[temp].name =="GOAT" || animalsAnimation[temp].name=="GOAT2_Level4" || animalsAnimation[temp].name=="GOAT_Level4"||animalsAnimation[temp].name=="GOAT_level5"||animalsAnimation[temp].name=="GOAT1_Level7" || animalsAnimation[temp].name=="GOAT2_Level7" ||animalsAnimation[temp].name=="GOAT3_Level7" ||animalsAnimation[temp].name=="GOAT4_Level7" ||animalsAnimation[temp].name=="GOAT1_Level8" || animalsAnimation[temp].name=="GOAT1_Level9" || animalsAnimation[temp].name=="GOAT2_Level9") animalsAnimation[temp].animation.Play("walk");
-				else if(animalsAnimation[temp].name =="Horse" || animalsAnimation[temp].name=="Horse_Level4" || animalsAnimation[temp].name=="Horse_Level5" || animalsAnimation[temp].name=="Horse_Level8" || animalsAnimation[temp].name=="Horse1_Level10" || animalsAnimation[temp].name=="Horse2_Level10") animalsAnimation[temp].animation.Play("Horse_Walk");
-				else animalsAnimation[temp].animation.Play("Walk");
-				 (animalsAnimation[temp].GetComponent("splineMove") as MonoBehaviour).enabled=true;
+				if(animalsAnimation[i].name =="GOAT" || animalsAnimation[i].name=="GOAT2_Level4" || animalsAnimation[i].name=="GOAT_Level4"||animalsAnimation[i].name=="GOAT_level5"||animalsAnimation[i].name=="GOAT1_Level7" || animalsAnimation[i].name=="GOAT2_Level7" ||animalsAnimation[i].name=="GOAT3_Level7" ||animalsAnimation[i].name=="GOAT4_Level7" ||animalsAnimation[i].name=="GOAT1_Level8" || animalsAnimation[i].name=="GOAT1_Level9" || animalsAnimation[i].name=="GOAT2_Level9") animalsAnimation[i].animation.Play("walk");
+				else if(animalsAnimation[i].name =="Horse" || animalsAnimation[i].name=="Horse_Level4" || animalsAnimation[i].name=="Horse_Level5" || animalsAnimation[i].name=="Horse_Level8" || animalsAnimation[i].name=="Horse1_Level10" || animalsAnimation[i].name=="Horse2_Level10") animalsAnimation[i].animation.Play("Horse_Walk");
+				else animalsAnimation[i].animation.Play("Walk");
+				 (animalsAnimation[i].GetComponent("splineMove") as MonoBehaviour).enabled=true;
 			}
 			
 		}
 		else if(GameManager.Instance.currentLevel ==8)
 		{
-			for (int temp=26;temp<=28;temp++)
+			for (int i=26;i<=28;i++)
 			{
-				if(animalsAnimation[temp].name =="GOAT" || animalsAnimation[temp].name=="GOAT2_Level4" || animalsAnimation[temp].name=="GOAT_Level4"||animalsAnimation[temp].name=="GOAT_level5"||animalsAnimation[temp].name=="GOAT1_Level7" || animalsAnimation[temp].name=="GOAT2_Level7" ||animalsAnimation[temp].name=="GOAT3_Level7" ||animalsAnimation[temp].name=="GOAT4_Level7" ||animalsAnimation[temp].name=="GOAT1_Level8" || animalsAnimation[temp].name=="GOAT1_Level9" || animalsAnimation[temp].name=="GOAT2_Level9") animalsAnimation[temp].animation.Play("walk");
-				else if(animalsAnimation[temp].name =="Horse" || animalsAnimation[temp].name=="Horse_Level4" || animalsAnimation[temp].name=="Horse_Level5" || animalsAnimation[temp].name=="Horse_Level8" || animalsAnimation[temp].name=="Horse1_Level10" || animalsAnimation[temp].name=="Horse2_Level10") animalsAnimation[temp].animation.Play("Horse_Walk");
-				else animalsAnimation[temp].animation.Play("Walk");
-				 (animalsAnimation[temp].GetComponent("splineMove") as MonoBehaviour).enabled=true;
+				if(animalsAnimation[i].name =="GOAT" || animalsAnimation[i].name=="GOAT2_Level4" || animalsAnimation[i].name=="GOAT_Level4"||animalsAnimation[i].name=="GOAT_level5"||animalsAnimation[i].name=="GOAT1_Level7" || animalsAnimation[i].name=="GOAT2_Level7" ||animalsAnimation[i].name=="GOAT3_Level7" ||animalsAnimation[i].name=="GOAT4_Level7" ||animalsAnimation[i].name=="GOAT1_Level8" || animalsAnimation[i].name=="GOAT1_Level9" || animalsAnimation[i].name=="GOAT2_Level9") animalsAnimation[i].animation.Play("walk");
+				else if(animalsAnimation[i].name =="Horse" || animalsAnimation[i].name=="Horse_Level4" || animalsAnimation[i].name=="Horse_Level5" || animalsAnimation[i].name=="Horse_Level8" || animalsAnimation[i].name=="Horse1_Level10" || animalsAnimation[i].name=="Horse2_Level10") animalsAnimation[i].animation.Play("Horse_Walk");
+				else animalsAnimation[i].animation.Play("Walk");
+				 (animalsAnimation[i].GetComponent("splineMove") as MonoBehaviour).enabled=true;
 			}
 		}
 		
 		else if(GameManager.Instance.currentLevel ==9)
 		{
-			for (int temp=29;temp<=33;temp++)
+			for (int i=29;i<=33;i++)
 			{
-				if(animalsAnimation[temp].name =="GOAT" || animalsAnimation[temp].name=="GOAT2_Level4" || animalsAnimation[temp].name=="GOAT_Level4"||animalsAnimation[temp].name=="GOAT_level5"||animalsAnimation[temp].name=="GOAT1_Level7" || animalsAnimation[temp].name=="GOAT2_Level7" ||animalsAnimation[temp].name=="GOAT3_Level7" ||animalsAnimation[temp].name=="GOAT4_Level7" ||animalsAnimation[temp].name=="GOAT1_Level8" || animalsAnimation[temp].name=="GOAT1_Level9" || animalsAnimation[temp].name=="GOAT2_Level9") animalsAnimation[temp].animation.Play("walk");
-				else if(animalsAnimation[temp].name =="Horse" || animalsAnimation[temp].name=="Horse_Level4" || animalsAnimation[temp].name=="Horse_Level5" || animalsAnimation[temp].name=="Horse_Level8" || animalsAnimation[temp].name=="Horse1_Level10" || animalsAnimation[temp].name=="Horse2_Level10") animalsAnimation[temp].animation.Play("Horse_Walk");
-				else animalsAnimation[temp].animation.Play("Walk");
-				 (animalsAnimation[temp].GetComponent("splineMove") as MonoBehaviour).enabled=true;
+				if(animalsAnimation[i].name =="GOAT" || animalsAnimation[i].name=="GOAT2_Level4" || animalsAnimation[i].name=="GOAT_Level4"||animalsAnimation[i].name=="GOAT_level5"||animalsAnimation[i].name=="GOAT1_Level7" || animalsAnimation[i].name=="GOAT2_Level7" ||animalsAnimation[i].name=="GOAT3_Level7" ||animalsAnimation[i].name=="GOAT4_Level7" ||animalsAnimation[i].name=="GOAT1_Level8" || animalsAnimation[i].name=="GOAT1_Level9" || animalsAnimation[i].name=="GOAT2_Level9") animalsAnimation[i].animation.Play("walk");
+				else if(animalsAnimation[i].name =="Horse" || animalsAnimation[i].name=="Horse_Level4" || animalsAnimation[i].name=="Horse_Level5" || animalsAnimation[i].name=="Horse_Level8" || animalsAnimation[i].name=="Horse1_Level10" || animalsAnimation[i].name=="Horse2_Level10") animalsAnimation[i].animation.Play("Horse_Walk");
+				else animalsAnimation[i].animation.Play("Walk");
+				 (animalsAnimation[i].GetComponent("splineMove") as MonoBehaviour).enabled=true;
 			}
 			 
 		}
 		
 		else if(GameManager.Instance.currentLevel ==10)
 		{
-			for (int temp=34;temp<=38;temp++)
+			for (int i=34;i<=38;i++)
 			{
-				if(animalsAnimation[temp].name =="GOAT" || animalsAnimation[temp].name=="GOAT2_Level4" || animalsAnimation[temp].name=="GOAT_Level4"||animalsAnimation[temp].name=="GOAT_level5"||animalsAnimation[temp].name=="GOAT1_Level7" || animalsAnimation[temp].name=="GOAT2_Level7" ||animalsAnimation[temp].name=="GOAT3_Level7" ||animalsAnimation[temp].name=="GOAT4_Level7" ||animalsAnimation[temp].name=="GOAT1_Level8" || animalsAnimation[temp].name=="GOAT1_Level9" || animalsAnimation[temp].name=="GOAT2_Level9") animalsAnimation[temp].animation.Play("walk");
-				else if(animalsAnimation[temp].name =="Horse" || animalsAnimation[temp].name=="Horse_Level4" || animalsAnimation[temp].name=="Horse_Level5" || animalsAnimation[temp].name=="Horse_Level8" || animalsAnimation[temp].name=="Horse1_Level10" || animalsAnimation[temp].name=="Horse2_Level10") animalsAnimation[temp].animation.Play("Horse_Walk");
-				else animalsAnimation[temp].animation.Play("Walk");
-				 (animalsAnimation[temp].GetComponent("splineMove") as MonoBehaviour).enabled=true;
+				if(animalsAnimation[i].name =="GOAT" || animalsAnimation[i].name=="GOAT2_Level4" || animalsAnimation[i].name=="GOAT_Level4"||animalsAnimation[i].name=="GOAT_level5"||animalsAnimation[i].name=="GOAT1_Level7" || animalsAnimation[i].name=="GOAT2_Level7" ||animalsAnimation[i].name=="GOAT3_Level7" ||animalsAnimation[i].name=="GOAT4_Level7" ||animalsAnimation[i].name=="GOAT1_Level8" || animalsAnimation[i].name=="GOAT1_Level9" || animalsAnimation[i].name=="GOAT2_Level9") animalsAnimation[i].animation.Play("walk");
+				else if(animalsAnimation[i].name =="Horse" || animalsAnimation[i].name=="Horse_Level4" || animalsAnimation[i].name=="Horse_Level5" || animalsAnimation[i].name=="Horse_Level8" || animalsAnimation[i].name=="Horse1_Level10" || animalsAnimation[i].name=="Horse2_Level10") animalsAnimation[i].animation.Play("Horse_Walk");
+				else animalsAnimation[i].animation.Play("Walk");
+				 (animalsAnimation[i].GetComponent("splineMove") as MonoBehaviour).enabled=true;
 				
 			}
 		}

@@ -45,7 +45,7 @@ public class GameManager
 	public bool winG;
 	public bool overG;
 	public bool helpEnable;
-	public bool isTheifCaught;
+	public bool isThiefCaught;
 	public bool activeLevels;
 	public bool isGameActive;
 	public bool setProgress;

@@ -27,8 +27,8 @@ public class MainMenuScript : MonoBehaviour {
 
 		// Counts visits to this menu. The rating dialog opens on every third visit (counts 3, 6,
 		// 9…), and it also blocks the menu buttons.
-		int tmp = PlayerPrefs.GetInt("rating_dialog",0);
-		PlayerPrefs.SetInt("rating_dialog",tmp+1);
+		int visits = PlayerPrefs.GetInt("rating_dialog",0);
+		PlayerPrefs.SetInt("rating_dialog",visits+1);
 		
 		if (PlayerPrefs.GetInt("rating_dialog",0) % 3 == 0)
 		{

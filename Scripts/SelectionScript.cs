@@ -35,8 +35,8 @@ public class SelectionScript: MonoBehaviour {
 			// 4 to 10.
 			if(i > PlayerPrefs.GetInt("trackcounter",0))
 			{
-				GameObject newlevel=new GameObject("level_lock"); 
-				tk2dSprite lockkey=newlevel.AddComponent<tk2dSprite>();
+				GameObject levelLock=new GameObject("level_lock"); 
+				tk2dSprite lockkey=levelLock.AddComponent<tk2dSprite>();
 				lockkey.Collection=collection;
 				lockkey.transform.parent=GameObject.Find("Track"+i).transform;
 				lockkey.SetSprite(lockkey.Collection.GetSpriteIdByName("level_lock"));

@@ -4,7 +4,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// Keeps one of three trucks centred; index i picks which image, stat rows and speed are live, so
+/// Keeps one of three trucks centred; truckIndex picks which image, stat rows and speed are live, so
 /// every array needs at least three entries.
 /// </summary>
 public class TruckSelectionScript : MonoBehaviour {
@@ -17,7 +17,7 @@ public class TruckSelectionScript : MonoBehaviour {
 	public GameObject[] truckControlObj;
 	public GameObject[] truckEnduranceObj;
 
-	int i;
+	int truckIndex;
 	void Start () {
 			
 				TruckOnStart ();
@@ -63,53 +63,53 @@ public class TruckSelectionScript : MonoBehaviour {
 			
 			Debug.Log ("Show the Color..........");
 			
-			// Stepping right from 0 goes to 1, then 2; a step past 2 wraps i back to 1.
-			if (i < 3) {
-				i++;
-				if (i > 2) {
-					i = 1;
+			// Stepping right from 0 goes to 1, then 2; a step past 2 wraps truckIndex back to 1.
+			if (truckIndex < 3) {
+				truckIndex++;
+				if (truckIndex > 2) {
+					truckIndex = 1;
 				}
-				if (i <= 2) {
-					Debug.Log ("Right Value of i............" + i);
+				if (truckIndex <= 2) {
+					Debug.Log ("Right Value of i............" + truckIndex);
 					// The outgoing truck leaves to the right at x 8 while the new one slides to
 					// the centre over half a second.
-					iTween.MoveTo (myTurckImage [i-1], iTween.Hash ("position", new Vector3 (8.0f, -0.01f, -1.75f), "islocal", true, "easeType", iTween.EaseType.linear, "time", 0.5f, "ignoretimescale", true));
-					iTween.MoveTo (myTurckImage [i], iTween.Hash ("position", new Vector3 (-0.21f, -0.01f, -1.75f), "islocal", true, "easeType", iTween.EaseType.linear, "time", 0.5f, "ignoretimescale", true));
+					iTween.MoveTo (myTurckImage [truckIndex-1], iTween.Hash ("position", new Vector3 (8.0f, -0.01f, -1.75f), "islocal", true, "easeType", iTween.EaseType.linear, "time", 0.5f, "ignoretimescale", true));
+					iTween.MoveTo (myTurckImage [truckIndex], iTween.Hash ("position", new Vector3 (-0.21f, -0.01f, -1.75f), "islocal", true, "easeType", iTween.EaseType.linear, "time", 0.5f, "ignoretimescale", true));
 
 					
-					TruckSpeedObj [i].SetActive (true);
-					TruckSpeedObj [i - 1].SetActive (false);
+					TruckSpeedObj [truckIndex].SetActive (true);
+					TruckSpeedObj [truckIndex - 1].SetActive (false);
 					
-					truckControlObj [i].SetActive (true);
-					truckControlObj [i - 1].SetActive (false);
+					truckControlObj [truckIndex].SetActive (true);
+					truckControlObj [truckIndex - 1].SetActive (false);
 					
-					truckEnduranceObj [i].SetActive (true);
-					truckEnduranceObj [i - 1].SetActive (false);
+					truckEnduranceObj [truckIndex].SetActive (true);
+					truckEnduranceObj [truckIndex - 1].SetActive (false);
 
 
       // Speed follows the index: 30, 35 or 40.
-      if (i == 0) {
+      if (truckIndex == 0) {
 				
 				
 			GameManager.Instance.truckSpeed = 30;
 				
-			} else if (i == 1) {
+			} else if (truckIndex == 1) {
 				
 				
 			GameManager.Instance.truckSpeed = 35;
 				
-			} else if (i == 2) {
+			} else if (truckIndex == 2) {
 				
 			GameManager.Instance.truckSpeed = 40;
 			}
 
 			}
-				if (i == 2) {
+				if (truckIndex == 2) {
 					
 					forwardbtn.SetActive (false);
 					bacwardbtn.SetActive (true);
 				}
-				if (i < 2) {
+				if (truckIndex < 2) {
 					
 					forwardbtn.SetActive (true);
 					bacwardbtn.SetActive (true);
@@ -121,39 +121,39 @@ public class TruckSelectionScript : MonoBehaviour {
 	public void Left_Navigate ()
 	{
 			
-		// Stepping left from 0 gives -1, so i is set to 1 instead.
-		i = i - 1;
-			Debug.Log ("Left Value of i............" + i);
-		if (i < 0) {
+		// Stepping left from 0 gives -1, so truckIndex is set to 1 instead.
+		truckIndex = truckIndex - 1;
+			Debug.Log ("Left Value of i............" + truckIndex);
+		if (truckIndex < 0) {
 				
-			i = 1;
+			truckIndex = 1;
 			}
-		if (i >= 0) {
-			// The outgoing truck i+1 goes back to the left parking spot at -8.
-			iTween.MoveTo (myTurckImage [i + 1], iTween.Hash ("position", new Vector3 (-8.0f, -0.01f, -1.75f), "islocal", true, "easeType", iTween.EaseType.linear, "time", 0.5f, "ignoretimescale", true));
-			iTween.MoveTo (myTurckImage [i], iTween.Hash ("position", new Vector3 (-0.21f, -0.01f, -1.75f), "islocal", true, "easeType", iTween.EaseType.linear, "time", 0.5f, "ignoretimescale", true));
+		if (truckIndex >= 0) {
+			// The outgoing truck truckIndex+1 goes back to the left parking spot at -8.
+			iTween.MoveTo (myTurckImage [truckIndex + 1], iTween.Hash ("position", new Vector3 (-8.0f, -0.01f, -1.75f), "islocal", true, "easeType", iTween.EaseType.linear, "time", 0.5f, "ignoretimescale", true));
+			iTween.MoveTo (myTurckImage [truckIndex], iTween.Hash ("position", new Vector3 (-0.21f, -0.01f, -1.75f), "islocal", true, "easeType", iTween.EaseType.linear, "time", 0.5f, "ignoretimescale", true));
 					
-					TruckSpeedObj [i].SetActive (true);
-					TruckSpeedObj [i + 1].SetActive (false);
+					TruckSpeedObj [truckIndex].SetActive (true);
+					TruckSpeedObj [truckIndex + 1].SetActive (false);
 					
-					truckControlObj [i].SetActive (true);
-					truckControlObj [i + 1].SetActive (false);
+					truckControlObj [truckIndex].SetActive (true);
+					truckControlObj [truckIndex + 1].SetActive (false);
 					
-					truckEnduranceObj [i].SetActive (true);
-					truckEnduranceObj [i + 1].SetActive (false);
+					truckEnduranceObj [truckIndex].SetActive (true);
+					truckEnduranceObj [truckIndex + 1].SetActive (false);
 					
 					
-					if (i == 0) {
+					if (truckIndex == 0) {
 						
 						
 			GameManager.Instance.truckSpeed = 30;
 						
-					} else if (i == 1) {
+					} else if (truckIndex == 1) {
 						
 						
 			GameManager.Instance.truckSpeed = 35;
 						
-					} else if (i == 2) {
+					} else if (truckIndex == 2) {
 			
 			GameManager.Instance.truckSpeed = 40;
 		}
@@ -162,13 +162,13 @@ public class TruckSelectionScript : MonoBehaviour {
 		 
 		 
 		 // On the first truck only the forward button shows.
-		 if (i == 0) {
+		 if (truckIndex == 0) {
 				
 				bacwardbtn.SetActive (false);
 				forwardbtn.SetActive (true);
 			}
 			
-			if (i > 0) {
+			if (truckIndex > 0) {
 				
 				forwardbtn.SetActive (true);
 				bacwardbtn.SetActive (true);
@@ -183,7 +183,7 @@ public class TruckSelectionScript : MonoBehaviour {
 		
 			
 			// The chosen index is stored before scene 2 loads.
-			GameManager.Instance.truckColor = i;
+			GameManager.Instance.truckColor = truckIndex;
 			Debug.Log ("Seleced "+GameManager.Instance.truckColor);
 			UnityEngine.Application.LoadLevel (2);
 			
