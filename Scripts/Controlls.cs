@@ -583,8 +583,6 @@ public class Controlls : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		bool isFinished = true;
-
 		NextLevel(); // Code to call next level after taking completion of previous level..
 	
 	TruckActive_ActiveAnimalMethod();	//Active Truck and Hide Animals Script
@@ -623,9 +621,9 @@ public class Controlls : MonoBehaviour
 		}
 		}
 		
-		// Both sides are bools, so this runs while speedZero is true. Each frame keeps 90% of the
-		// truck's velocity, so after 10 frames about 35% is left.
-		if (speedZero == isFinished)
+		// Runs while speedZero is true. Each frame keeps 90% of the truck's velocity, so after 10
+		// frames about 35% is left.
+		if (speedZero)
 		{
 			PlayerObj.rigidbody.velocity = PlayerObj.rigidbody.velocity * .90f;
 		}
@@ -635,8 +633,8 @@ public class Controlls : MonoBehaviour
 	public virtual IEnumerator activeLevel()
 	{ 
 		
-		Vector3 frontWheelPos = new Vector3(this.frontWheel.transform.position.x, this.frontWheel.transform.position.y, this.frontWheel.transform.position.z);
-		Vector3 rearWheelPos = new Vector3(this.rearWheel.transform.position.x, this.rearWheel.transform.position.y, this.rearWheel.transform.position.z);
+		Vector3 frontWheelPos = frontWheel.transform.position;
+		Vector3 rearWheelPos = rearWheel.transform.position;
 
 		// The truck counts as parked only when both the front-left and rear-right wheel positions
 		// are inside the DryPort collider bounds. checkDryPort is set before the first yield, so
@@ -1165,9 +1163,8 @@ public class Controlls : MonoBehaviour
 	/// </summary>
 	public virtual void buyFuelFree()
 	{
-		float tempTime = 120;
 		Debug.Log("Buy Fuel Triggered...");
-		GameManager.Instance.timerTime = (int)tempTime;	
+		GameManager.Instance.timerTime = 120;
 		GameManager.Instance.FuelEmpty = false;
 		speedText.SetActive(true);
 
@@ -1212,9 +1209,8 @@ public class Controlls : MonoBehaviour
 	
 	public virtual void BackPlateRotate()
 	{
-			float temp = 2f;
 			Vector3 scale=backPlate.transform.localScale;
-			scale.z=temp;
+			scale.z=2f;
 			backPlate.transform.localScale = scale;
 			
 			iTween.RotateTo(GameObject.Find("BackPlateTruck"),iTween.Hash("x",159.0f, "y",-3.096322f, "z",0.0f,  "islocal",true, "easeType",iTween.EaseType.linear, "time", 2.3f));
