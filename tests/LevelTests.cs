@@ -16,7 +16,7 @@ public class LevelTests : GameTest
 	[Theory]
 	[InlineData(1, 2)]
 	[InlineData(7, 1)]
-	public void G1_TheLevelStartsForItsNumberAndMode(int level, int mode)
+	public void TheLevelStartsForItsNumberAndMode(int level, int mode)
 	{
 		StartLevel(level, mode);
 		Assert.Equal(3, Application.loadedLevel);
@@ -36,7 +36,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G1_TutorialHintsAppearOneByOneFromTwoSeconds_OnLevelOneOnly()
+	public void TutorialHintsAppearOneByOneFromTwoSeconds_OnLevelOneOnly()
 	{
 		StartLevel(1, 1);
 		Assert.DoesNotContain(hints, Active);
@@ -52,7 +52,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G2_HudShowsFuelTimeBarSpeedArrowAndSpinner()
+	public void HudShowsFuelTimeBarSpeedArrowAndSpinner()
 	{
 		StartLevel(2, 2);
 		Play("speed TruckPlayer1 4.1 0 0", "wait 1");
@@ -65,7 +65,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G3_FuelRunsDown_ReserveSoundUnderThirty_EmptyEndsTheGameAndSlowsTheTruck()
+	public void FuelRunsDown_ReserveSoundUnderThirty_EmptyEndsTheGameAndSlowsTheTruck()
 	{
 		StartLevel(1, 2);
 		Play("wait 88");
@@ -92,7 +92,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G4_BothWheelsInTheDryPortStopTheTruck_TheLevelsAnimalsWalk()
+	public void BothWheelsInTheDryPortStopTheTruck_TheLevelsAnimalsWalk()
 	{
 		StartLevel(2, 2);
 		Play("move TruckPlayer1 100 0 106");
@@ -118,7 +118,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G5_TheLevelsAnimalsAreCountedByNameOnce_AtTheTotalTheTruckGoesOn()
+	public void TheLevelsAnimalsAreCountedByNameOnce_AtTheTotalTheTruckGoesOn()
 	{
 		StartLevel(1, 2);
 		Play("move TruckPlayer1 100 0 100", "wait 2", "enter LoadTrigger GOAT", "enter LoadTrigger Bull", "exit LoadTrigger Bull", "enter LoadTrigger Bull", "enter LoadTrigger Camel_msh");
@@ -134,7 +134,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G5_LevelsSevenToTenCountTheirTag()
+	public void LevelsSevenToTenCountTheirTag()
 	{
 		StartLevel(7, 2);
 		Play("move TruckPlayer1 100 0 100", "wait 2");
@@ -151,7 +151,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G6_WinningTalliesProgress_ShowsTheWinDialog_UnlocksTheNextTrack()
+	public void WinningTalliesProgress_ShowsTheWinDialog_UnlocksTheNextTrack()
 	{
 		StartLevel(2, 1);
 		string printed = Play("enter WinPoint Bull", "enter WinPoint TruckPlayer1");
@@ -167,7 +167,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G6_AfterLevelTenThereIsNoNext_AndTheCounterStaysAtTen()
+	public void AfterLevelTenThereIsNoNext_AndTheCounterStaysAtTen()
 	{
 		StartLevel(10, 2);
 		Play("enter WinPoint TruckPlayer1", "wait 0.1");
@@ -177,7 +177,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G7_NextShowsTheLoadingScreenWithAGrowingBar_ThenTheNextLevel()
+	public void NextShowsTheLoadingScreenWithAGrowingBar_ThenTheNextLevel()
 	{
 		StartLevel(1, 1);
 		Play("enter WinPoint TruckPlayer1", "send Controller NextBtn");
@@ -196,7 +196,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G7_ReplayReloadsTheLevel_AfterAWinTheOneWon_MainMenuGoesToTruckSelection()
+	public void ReplayReloadsTheLevel_AfterAWinTheOneWon_MainMenuGoesToTruckSelection()
 	{
 		StartLevel(3, 1);
 		Play("send Controller pauseButton", "send Controller replayBtn");
@@ -209,7 +209,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G8_PauseStopsTimeAudioAndInputs_ResumeUndoesIt()
+	public void PauseStopsTimeAudioAndInputs_ResumeUndoesIt()
 	{
 		StartLevel(1, 2);
 		Play("send Controller pauseButton", "send Controller AccelDown");
@@ -227,7 +227,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G9_DrivingInputsSetTheirFlagsAndHideHints_SwitchuserFlipsTheSteering()
+	public void DrivingInputsSetTheirFlagsAndHideHints_SwitchuserFlipsTheSteering()
 	{
 		StartLevel(1, 1);
 		Play("wait 4", "send Controller AccelDown");
@@ -253,7 +253,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G10_SettingsHelpMapPinBackPlateNoticesAndEnvironment()
+	public void SettingsHelpMapPinBackPlateNoticesAndEnvironment()
 	{
 		StartLevel(1, 1);
 		Play("send Controller settingDialog");
@@ -285,7 +285,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G11_TheMusicZoneFadesTheMusicInAndOut()
+	public void TheMusicZoneFadesTheMusicInAndOut()
 	{
 		StartLevel(1, 1);
 		AudioSource music = Obj("Music").audio;
@@ -305,7 +305,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void G12_AdPanelsAndResultDialogsShowAdsUnlessRemoved_RateUsAndWaypointLog()
+	public void AdPanelsAndResultDialogsShowAdsUnlessRemoved_RateUsAndWaypointLog()
 	{
 		StartLevel(1, 1);
 		Assert.Contains("ads: interstitial 0\nads: banner shown", Play("send Controller pauseButton", "send Controller resumeBtn"));

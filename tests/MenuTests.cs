@@ -4,7 +4,7 @@ using Xunit;
 public class MenuTests : GameTest
 {
 	[Fact]
-	public void M1_FirstLaunchSavesItsValues_LaterLaunchesKeepSavedOnes()
+	public void FirstLaunchSavesItsValues_LaterLaunchesKeepSavedOnes()
 	{
 		Launch();
 		Assert.True(PlayerPrefsX.GetBool("isFirstTime"));
@@ -19,7 +19,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M2_MenuOpensWithPanelsHidden_ShowsAdsAndLogsTheScreen()
+	public void MenuOpensWithPanelsHidden_ShowsAdsAndLogsTheScreen()
 	{
 		string printed = Launch();
 		foreach (string panel in new[] { "HelpScreen", "ModeSelect", "ExitDialog", "RateUsDialog", "RestoreBtn" })
@@ -28,7 +28,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M2_EveryThirdVisitShowsRateUs_WhichBlocksTheMenuUntilClosed()
+	public void EveryThirdVisitShowsRateUs_WhichBlocksTheMenuUntilClosed()
 	{
 		PlayerPrefs.SetInt("rating_dialog", 2);
 		Launch(1);
@@ -45,7 +45,7 @@ public class MenuTests : GameTest
 	[Theory]
 	[InlineData(1)]
 	[InlineData(2)]
-	public void M3_RaceOpensModes_AModeIsStoredAndLoadsTrackSelection(int mode)
+	public void RaceOpensModes_AModeIsStoredAndLoadsTrackSelection(int mode)
 	{
 		Launch();
 		Play("send MainObject RaceBtnUp");
@@ -56,7 +56,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M3_HideModeScreenMovesThePanelAwayAndFreesTheMenu()
+	public void HideModeScreenMovesThePanelAwayAndFreesTheMenu()
 	{
 		Launch();
 		Play("send MainObject HelpBtnUp", "send MainObject HideModeScreen", "send MainObject RaceBtnUp");
@@ -66,7 +66,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M4_HelpOpensAndCloses_UpdateScreenSlidesAway()
+	public void HelpOpensAndCloses_UpdateScreenSlidesAway()
 	{
 		Launch();
 		Play("send MainObject HelpBtnUp");
@@ -77,7 +77,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M5_AndroidBackOpensExitDialog_NoClosesIt_YesQuits()
+	public void AndroidBackOpensExitDialog_NoClosesIt_YesQuits()
 	{
 		Launch();
 		Play("key Escape");
@@ -91,7 +91,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M6_RateUsFromTheMenuWithAnyValue_FromTheDialogOnlyWithOne()
+	public void RateUsFromTheMenuWithAnyValue_FromTheDialogOnlyWithOne()
 	{
 		Launch();
 		Assert.Contains("OpenURL https://example.com/rate-us", Play("send MainObject RateUsBtn 0"));
@@ -106,7 +106,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M7_FeedbackMailIsEscaped_MoreFunOpensItsAddress()
+	public void FeedbackMailIsEscaped_MoreFunOpensItsAddress()
 	{
 		Launch();
 		Assert.Contains("OpenURL mailto:support@example.com?subject=Feedback%3A%20Transporter%20Truck%20Cow%20Cattle%20%7C%201.0.5%20%7C%20Android&body=\n", Play("send MainObject SendEmail"));
@@ -114,7 +114,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M8_UnpaidPurchaseChangesNothing_RemoveAdsHidesThemFromLaterScreens()
+	public void UnpaidPurchaseChangesNothing_RemoveAdsHidesThemFromLaterScreens()
 	{
 		Launch();
 		Assert.Contains("store: purchase of remove_ads not paid", Play("send MainObject RemoveAdsUp"));
@@ -130,7 +130,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void M9_GoingToTheBackgroundLogsTheExit()
+	public void GoingToTheBackgroundLogsTheExit()
 	{
 		Launch();
 		Assert.Contains("analytics: event ExitGame / MainMenuScene / Game is Exit", Play("pause"));

@@ -11,7 +11,7 @@ public class SelectionTests : GameTest
 	}
 
 	[Fact]
-	public void T1_CarouselMovesTrucksRowsButtonsAndSpeed_BackStepShowsBothButtons()
+	public void CarouselMovesTrucksRowsButtonsAndSpeed_BackStepShowsBothButtons()
 	{
 		ToTruckSelection();
 		Assert.Equal(1, Application.loadedLevel);
@@ -41,7 +41,7 @@ public class SelectionTests : GameTest
 	}
 
 	[Fact]
-	public void T2_ForwardSelectStoresTheTruckAndGoesOn_BackGoesToTheMenu()
+	public void ForwardSelectStoresTheTruckAndGoesOn_BackGoesToTheMenu()
 	{
 		ToTruckSelection();
 		Play("send TruckSelection Right_Navigate", "send TruckSelection forwardselect");
@@ -53,7 +53,7 @@ public class SelectionTests : GameTest
 	}
 
 	[Fact]
-	public void S1_TrackSelectionOpensWithLoadingHidden_LocksAboveTheCounter_Ads()
+	public void TrackSelectionOpensWithLoadingHidden_LocksAboveTheCounter_Ads()
 	{
 		Launch(3);
 		string printed = Play("send MainObject RaceBtnUp", "send MainObject SelectModeUp 1");
@@ -71,7 +71,7 @@ public class SelectionTests : GameTest
 	}
 
 	[Fact]
-	public void S2_AnUnlockedPickShowsLoadingAndLoadsTheLevelAfterATenth_OthersAreIgnored()
+	public void AnUnlockedPickShowsLoadingAndLoadsTheLevelAfterATenth_OthersAreIgnored()
 	{
 		Launch(2);
 		Play("send MainObject RaceBtnUp", "send MainObject SelectModeUp 1");
@@ -89,7 +89,7 @@ public class SelectionTests : GameTest
 	}
 
 	[Fact]
-	public void S3_BackGoesToTruckSelection_AndroidBackToTheMenu()
+	public void BackGoesToTruckSelection_AndroidBackToTheMenu()
 	{
 		Launch();
 		Play("send MainObject RaceBtnUp", "send MainObject SelectModeUp 1", "key Escape", "wait 0.02");
