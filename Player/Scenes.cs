@@ -104,7 +104,7 @@ static class Scenes
 			Make(loading.name + "Animals").transform.parent = loading.transform;
 		controls.camerasObj = Named("MainCamera", "AnimalCamera");
 		controls.adArr = Row("AdPanel", 3);
-		for (int i = 0; i < 3; i++)
+		for (int i = 0; i < controls.adArr.Length; i++)
 		{
 			controls.adArr[i].AddComponent<myScript>().adSeq = i;
 			controls.adArr[i].SetActive(false);
